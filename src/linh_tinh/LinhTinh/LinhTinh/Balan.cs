@@ -19,6 +19,10 @@ namespace LinhTinh
 
             BaiToan = BaiToan.Replace("(", "*(");
             BaiToan = BaiToan.Replace(")", ")*");
+            BaiToan = BaiToan.TrimStart('*');
+            BaiToan = BaiToan.Replace("(*", "(");
+            BaiToan = BaiToan.Replace("*)", ")");
+            BaiToan = BaiToan.Replace("***", "*");
 
             BaiToan = BaiToan.Replace("+*", "+");
             BaiToan = BaiToan.Replace("-*", "-");
@@ -92,12 +96,17 @@ namespace LinhTinh
 
                     if (PhanLoai(lPhanTu[i]) == 3 || PhanLoai(lPhanTu[i]) == 2)
                     {
+                        while (S.Count > 0 && (PhanLoai(S[S.Count - 1]) == 3 || PhanLoai(S[S.Count - 1]) == 2))
+                        {
+                            P.Add(S[S.Count - 1]);
+                            S.RemoveAt(S.Count - 1);
+                        }
                         S.Add(lPhanTu[i]);
                     }
 
                     if (PhanLoai(lPhanTu[i]) == 1 || PhanLoai(lPhanTu[i]) == 0)
                     {
-                        if (S.Count > 0)
+                        if (S.Count > 0 && S[S.Count - 1] != "(")
                         {
                             do
                             {
@@ -107,7 +116,7 @@ namespace LinhTinh
                                 if (S.Count < 1)
                                     break;
                             }
-                            while (PhanLoai(S[S.Count - 1]) == 3 || PhanLoai(S[S.Count - 1]) == 2);
+                            while (S[S.Count - 1] != "(");
                             S.Add(lPhanTu[i]);
                         }
                         else

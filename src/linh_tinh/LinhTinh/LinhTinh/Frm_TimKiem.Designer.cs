@@ -90,6 +90,7 @@ namespace LinhTinh
             this.checkedListBoxControl_DanhSachTable.Name = "checkedListBoxControl_DanhSachTable";
             this.checkedListBoxControl_DanhSachTable.Size = new System.Drawing.Size(192, 396);
             this.checkedListBoxControl_DanhSachTable.TabIndex = 0;
+            this.checkedListBoxControl_DanhSachTable.ItemCheck += new DevExpress.XtraEditors.Controls.ItemCheckEventHandler(this.checkedListBoxControl_DanhSachTable_ItemCheck);
             // 
             // xtraScrollableControl1
             // 

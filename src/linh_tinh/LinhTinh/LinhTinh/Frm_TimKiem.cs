@@ -99,6 +99,32 @@ namespace LinhTinh
 
         private void Frm_TimKiem_Load(object sender, EventArgs e)
         {
+            try
+            {
+                SqlConnection cnn = new SqlConnection(DuongDanDB.Lay());
+                cnn.Open();
+                SqlCommand cmd = new SqlCommand("SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_TYPE = 'BASE TABLE'", cnn);
+                SqlDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
+                    checkedListBoxControl_DanhSachTable.Items.Add(dr[0].ToString());
+                cnn.Close();
+            }
+            catch
+            {
+            }
+        }
+
+        //Chon bang tim kiem: "Chon het" chon tat ca, tenBang la cac bang duoc chon
+        private void checkedListBoxControl_DanhSachTable_ItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
+        {
+            if (e.Index == 0)
+                for (int i = 1; i < checkedListBoxControl_DanhSachTable.Items.Count; i++)
+                    checkedListBoxControl_DanhSachTable.Items[i].CheckState = e.State;
+            string dsBang = "";
+            for (int i = 1; i < checkedListBoxControl_DanhSachTable.Items.Count; i++)
+                if (checkedListBoxControl_DanhSachTable.Items[i].CheckState == CheckState.Checked)
+                    dsBang += "," + checkedListBoxControl_DanhSachTable.Items[i].Value;
+            tenBang = dsBang.TrimStart(',');
         }
 
     }
