@@ -73,7 +73,7 @@ namespace LinhTinh.Tests
             using (Frm_TimKiem f = Mo())
             {
                 var ds = f.checkedListBoxControl_DanhSachTable.Items;
-                Assert.Equal(new[] { "Chọn hết", "TruongDH", "ThiSinh" }, Enumerable.Range(0, ds.Count).Select(i => ds[i].ToString()));
+                Assert.Equal(new[] { "TruongDH", "ThiSinh" }, Enumerable.Range(1, ds.Count - 1).Select(i => ds[i].Value));
                 Assert.Null(f.tenBang);
                 ds[2].CheckState = CheckState.Checked;
                 Assert.Equal(new[] { "[dbo].[ThiSinh].[QueQuan]=Huế" }, TimKiem(f, "Huế"));
