@@ -43,8 +43,9 @@ namespace SqlServer
                     new Thread(() => PhucVu(khach)) { IsBackground = true }.Start();
                 }
             }) { IsBackground = true }.Start();
-            Console.WriteLine("SQL Server stand-in on 127.0.0.1," + ((IPEndPoint)nghe.LocalEndpoint).Port);
-            return ((IPEndPoint)nghe.LocalEndpoint).Port;
+            cong = ((IPEndPoint)nghe.LocalEndpoint).Port;
+            Console.WriteLine("SQL Server stand-in on 127.0.0.1," + cong);
+            return cong;
         }
 
         static void PhucVu(TcpClient khach)
