@@ -49,6 +49,7 @@ namespace LinhTinh.Tests
                 Assert.Equal(new[] { "Địa chỉ", "Nội Dung" }, luoi.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
                 Assert.True(luoi.ReadOnly);
                 Assert.Empty(TimKiem(f, "không có"));
+                Assert.Equal(new[] { "Địa chỉ", "Nội Dung" }, luoi.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace LinhTinh
 {
@@ -28,7 +29,7 @@ namespace LinhTinh
             BaiToan = BaiToan.Replace("-*", "-");
             BaiToan = BaiToan.Replace("/*", "/");
             BaiToan = BaiToan.Replace("*+", "+");
-            BaiToan = BaiToan.Replace("*-", "-");
+            BaiToan = BaiToan.Replace(")*-", ")-");
             BaiToan = BaiToan.Replace("*/", "/");
 
             BaiToan = BaiToan.Replace("+", " + ");
@@ -44,6 +45,8 @@ namespace LinhTinh
             BaiToan = BaiToan.Replace("*  -", "-");
             BaiToan = BaiToan.Replace("*  /", "/");
             BaiToan = BaiToan.Replace("*  *", "*");
+            BaiToan = Regex.Replace(BaiToan, @"(^|[-+*/(]) *- +(\d)", "$1 -$2");
+            BaiToan = Regex.Replace(BaiToan, @"(^|\() *- +\(", "$1 0 - (");
 
             try
             {
@@ -142,6 +145,8 @@ namespace LinhTinh
         {
             while (P.Count > 1)
             {
+                if (!P.Exists(x => PhanLoai(x) >= 0 && PhanLoai(x) <= 3))
+                    throw new FormatException("Bieu thuc thieu toan tu");
                 for (int i = 0; i < P.Count; i++)
                 {
                     if (P[i] == "+" || P[i] == "-" || P[i] == "*" || P[i] == "/")

@@ -53,6 +53,8 @@ namespace LinhTinh
         public void Xem()
         {
             DataRow dr = gridView_KetQua.GetFocusedDataRow();
+            if (dr == null)
+                return;
             string tenCot = dr[0].ToString();
             string id = dr[1].ToString();
             tenCot = tenCot.Replace("[dbo].","");
