@@ -175,8 +175,7 @@ namespace LinhTinh
                     }
                 }
             }
-            string KetQua = P[0];
-            return KetQua;
+            return P[0];
         }
 
         //Cong
