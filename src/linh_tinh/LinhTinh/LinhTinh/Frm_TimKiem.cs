@@ -60,8 +60,8 @@ namespace LinhTinh
             tenCot = tenCot.Replace("[dbo].","");
 
             string[] temp = tenCot.Split('.');
-            string tenBang = temp[0].ToString();
-            string cotID = temp[1].ToString();
+            string tenBang = temp[0];
+            string cotID = temp[1];
 
             SqlConnection cnn = new SqlConnection(DuongDanDB.Lay());
             cnn.Open();
